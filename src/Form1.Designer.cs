@@ -41,6 +41,8 @@ namespace FenlaFen
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助文档ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.在线帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.在线升级ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.下载升级ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.有新版本点击下载ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.groupBox1.SuspendLayout();
             this.menuStrip1.SuspendLayout();
@@ -222,7 +224,9 @@ namespace FenlaFen
             // 
             this.帮助ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.帮助文档ToolStripMenuItem,
-            this.在线帮助ToolStripMenuItem});
+            this.在线帮助ToolStripMenuItem,
+            this.在线升级ToolStripMenuItem,
+            this.下载升级ToolStripMenuItem});
             this.帮助ToolStripMenuItem.Name = "帮助ToolStripMenuItem";
             this.帮助ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
             this.帮助ToolStripMenuItem.Text = "帮助";
@@ -240,6 +244,20 @@ namespace FenlaFen
             this.在线帮助ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.在线帮助ToolStripMenuItem.Text = "在线帮助";
             this.在线帮助ToolStripMenuItem.Click += new System.EventHandler(this.在线帮助ToolStripMenuItem_Click);
+            // 
+            // 在线升级ToolStripMenuItem
+            // 
+            this.在线升级ToolStripMenuItem.Name = "在线升级ToolStripMenuItem";
+            this.在线升级ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.在线升级ToolStripMenuItem.Text = "在线升级";
+            this.在线升级ToolStripMenuItem.Click += new System.EventHandler(this.在线升级ToolStripMenuItem_Click);
+            // 
+            // 下载升级ToolStripMenuItem
+            // 
+            this.下载升级ToolStripMenuItem.Name = "下载升级ToolStripMenuItem";
+            this.下载升级ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.下载升级ToolStripMenuItem.Text = "下载升级";
+            this.下载升级ToolStripMenuItem.Click += new System.EventHandler(this.下载升级ToolStripMenuItem_Click);
             // 
             // 有新版本点击下载ToolStripMenuItem
             // 
@@ -304,6 +322,8 @@ namespace FenlaFen
         private System.Windows.Forms.ToolStripMenuItem 临时授权ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助文档ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 在线帮助ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 在线升级ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 下载升级ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设置浏览器ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 有新版本点击下载ToolStripMenuItem;

@@ -278,6 +278,7 @@ namespace FenlaFen
                 groupboxs[0].Controls.Add(usernames[0]);
                 groupboxs[0].Controls.Add(passlabel);
                 groupboxs[0].Controls.Add(passwords[0]);
+                groupboxs[0].Controls.Add(infolabel[0]);
 
 
                 areaiplabel[0] = new Label();
@@ -844,6 +845,7 @@ namespace FenlaFen
                 groupboxs[practicalareanum].Controls.Add(usernames[practicalareanum]);
                 groupboxs[practicalareanum].Controls.Add(passlabel);
                 groupboxs[practicalareanum].Controls.Add(passwords[practicalareanum]);
+                groupboxs[practicalareanum].Controls.Add(infolabel[practicalareanum]);
                 groupboxs[practicalareanum].Controls.Add(btndel);
 
                 this.Height = this.Height + 160;
@@ -978,6 +980,7 @@ namespace FenlaFen
                 groupboxs[practicalareanum].Controls.Add(usernames[practicalareanum]);
                 groupboxs[practicalareanum].Controls.Add(passlabel);
                 groupboxs[practicalareanum].Controls.Add(passwords[practicalareanum]);
+                groupboxs[practicalareanum].Controls.Add(infolabel[practicalareanum]);
                 groupboxs[practicalareanum].Controls.Add(btndel);
                 if (practicalareanum > 0)
                 {
@@ -1132,7 +1135,7 @@ namespace FenlaFen
         {
 
             string helpUrl = "http://note.youdao.com/noteshare?id=NOTE_ID_PLACEHOLDER&sub=NOTE_SUB_PLACEHOLDER";
-            Process.Start(helpUrl);
+            BrowserHelper.OpenDefaultBrowserUrl(helpUrl);
         }
 
         private void 下载升级ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1140,7 +1143,7 @@ namespace FenlaFen
             string FrameWork = ConfigurationManager.AppSettings.Get("FrameWork");
             string serverUrl = ConfigurationManager.AppSettings.Get("ServerUrl");
             string serverUrlZip = serverUrl + "crm/gecrmall" + FrameWork + ".rar";
-            Process.Start(serverUrlZip);
+            BrowserHelper.OpenDefaultBrowserUrl(serverUrlZip);
         }
 
         private void 在线帮助ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1158,7 +1161,7 @@ namespace FenlaFen
             string FrameWork = ConfigurationManager.AppSettings.Get("FrameWork");
             string serverUrl = ConfigurationManager.AppSettings.Get("ServerUrl");
             string serverUrlZip = serverUrl + "crm/gecrmall" + FrameWork + ".rar";
-            Process.Start(serverUrlZip);
+            BrowserHelper.OpenDefaultBrowserUrl(serverUrlZip);
         }
         #endregion
     }
