@@ -60,7 +60,7 @@ namespace FendaTecCommon
 
         private static byte[] Des(byte[] data, string key, bool encrypt)
         {
-            byte[] keyBytes = Encoding.ASCII.GetBytes(key.Substring(0, 8));
+            byte[] keyBytes = Encoding.ASCII.GetBytes(key);
             using (var des = new DESCryptoServiceProvider { Key = keyBytes, IV = keyBytes })
             using (ICryptoTransform transform = encrypt ? des.CreateEncryptor() : des.CreateDecryptor())
             {
