@@ -98,8 +98,8 @@ public class JobTests
         Assert.Contains("区域2登录成功", summary);
         string[] opened = Opened();
         Assert.Equal(2, opened.Length);
-        Assert.StartsWith("xdg-open http://localhost:8090//Main/Gateway?token=", opened[0]);
-        Assert.Contains("zhangsan", new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(opened[0].Split(' ')[1]));
+        string gateway = opened.Single(line => line.StartsWith("xdg-open http://localhost:8090//Main/Gateway?token="));
+        Assert.Contains("zhangsan", new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(gateway.Split(' ')[1]));
         Assert.DoesNotContain("zhangsan", File.ReadAllText(Dir + "area.txt"));
         Call(form, "MI_Click");
 
@@ -115,7 +115,9 @@ public class JobTests
         Assert.Equal(new[] { "zhangsan", "lisi" }, form.usernames.Select(t => t.Text));
         Assert.Equal("127.0.0.1:8090", form.areas[1].Text);
         Login(form);
-        Assert.All(Opened(), line => Assert.StartsWith("browser http://", line));
+        string[] chosen = Opened();
+        Assert.Equal(2, chosen.Length);
+        Assert.All(chosen, line => Assert.StartsWith("browser http://", line));
         Call(form, "MI_Click");
     }
 
@@ -174,8 +176,8 @@ public class JobTests
         Get<ToolStripMenuItem>(form, "下载升级ToolStripMenuItem").PerformClick();
         Call(form, "帮助文档ToolStripMenuItem_Click");
         string[] opened = Opened();
-        Assert.Equal("xdg-open http://127.0.0.1:8090/crm/gecrmall45.rar", opened[0]);
-        Assert.StartsWith("xdg-open http://note.youdao.com/", opened[1]);
+        Assert.Contains("xdg-open http://127.0.0.1:8090/crm/gecrmall45.rar", opened);
+        Assert.Single(opened, line => line.StartsWith("xdg-open http://note.youdao.com/"));
         Call(form, "MI_Click");
     }
 }
