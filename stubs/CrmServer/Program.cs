@@ -72,7 +72,9 @@ namespace CrmServer
             if (path == "Main/Gateway")
             {
                 string uid;
-                return Tokens.TryGetValue(request.QueryString["token"] ?? "", out uid)
+                bool known;
+                lock (Tokens) known = Tokens.TryGetValue(request.QueryString["token"] ?? "", out uid);
+                return known
                     ? "<html><body><h1>CRM</h1><p>欢迎 " + uid + "</p></body></html>" : "<html><body>token无效</body></html>";
             }
             if (path.StartsWith("crm/") && !path.Contains(".."))
