@@ -75,7 +75,7 @@ namespace CrmServer
                 bool known;
                 lock (Tokens) known = Tokens.TryGetValue(request.QueryString["token"] ?? "", out uid);
                 return known
-                    ? "<html><body><h1>CRM</h1><p>欢迎 " + uid + "</p></body></html>" : "<html><body>token无效</body></html>";
+                    ? "<html><head><meta charset=\"utf-8\"></head><body><h1>CRM</h1><p>欢迎 " + uid + "</p></body></html>" : "<html><body>token无效</body></html>";
             }
             if (path.StartsWith("crm/") && !path.Contains(".."))
                 return File.ReadAllText(Path.Combine(Folder, path));
