@@ -157,6 +157,10 @@ namespace FenlaFen
         /// 选中保存密码
         /// </summary>
         public bool checkpassword;
+        /// <summary>
+        /// 定时认证的计时器
+        /// </summary>
+        public System.Windows.Forms.Timer certificationtimer;
         #endregion
         public Form1()
         {
@@ -302,8 +306,11 @@ namespace FenlaFen
         }
         private void WaitFor()
         {
+            //停掉上次登录的计时器，只留一个
+            if (certificationtimer != null) certificationtimer.Dispose();
             //实例化Timer类，设置间隔时间为30秒（30000毫秒）；   
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            certificationtimer = t;
             t.Interval = 30000;
             t.Enabled = true;
             //到达时间的时候执行事件；   
@@ -317,7 +324,7 @@ namespace FenlaFen
         {
             string dllPath = AppDomain.CurrentDomain.BaseDirectory;
             ContextMenu contextMenu = new ContextMenu();
-            NotifyIcon notifyIcon = new NotifyIcon();
+            NotifyIcon notifyIcon = new NotifyIcon(this.components);
             notifyIcon.Icon = new Icon(dllPath + "browserimg\\Postman.ico");//加载图片
             notifyIcon.Visible = true;
             notifyIcon.DoubleClick += NF_DoubleClick;//绑定事件  
@@ -424,7 +431,7 @@ namespace FenlaFen
                 infolabel[i].Text = "";
 
                 ComboxEntity areaEntity = areas[i].SelectedItem as ComboxEntity;
-                if (areaEntity.value == "=请选择您要登录的CRM=")
+                if (areaEntity == null || areaEntity.value == "=请选择您要登录的CRM=")
                 {
                     infolabel[i].Text = "信息提示:请选择您要登录的CRM！";
 
@@ -545,7 +552,7 @@ namespace FenlaFen
                     else
                     {
                         infotxt.Append("\r\n 区域" + (i + 1) + "登录成功！");
-                        LoginUrl.Add(posturl + "/Main/Gateway?" + resmodel1.Msg);
+                        LoginUrl.Add(posturl + "Main/Gateway?" + resmodel1.Msg);
 
                     }
                 }
@@ -1010,6 +1017,8 @@ namespace FenlaFen
             try
             {
                 selectedItem = (bombox.SelectedItem as ComboxEntity);
+                int bomboxindex = Array.IndexOf(areas, bombox);
+                bool hassame = false;
 
                 for (int i = 0; i < practicalareanum; i++)
                 {
@@ -1017,7 +1026,7 @@ namespace FenlaFen
 
                     ComboxEntity areaEntity = areas[i].SelectedItem as ComboxEntity;
 
-                    if (areaEntity.value != "=请选择您要登录的CRM=")
+                    if (areaEntity == null || areaEntity.value != "=请选择您要登录的CRM=")
                     {
                         string hostip = "";
                         if (areaEntity != null)
@@ -1035,16 +1044,17 @@ namespace FenlaFen
                     {
                         areaips[i].Text = "";
                     }
-                    if (areaEntity.value != "=请选择您要登录的CRM=" && areaEntity.value == selectedItem.value && bombox.Name != "combox" + i)
+                    if (areaEntity != null && areaEntity.value != "=请选择您要登录的CRM=" && areaEntity.value == selectedItem.value && bombox.Name != "combox" + i)
                     {
-                        infolabel[i + 1].Text = "信息提示:登录区域不能相同！";
+                        hassame = true;
+                        infolabel[bomboxindex].Text = "信息提示:登录区域不能相同！";
                         button1.Text = "开始认证";
                         button1.Enabled = false;
-                        areas[i + 1].Focus();
+                        areas[bomboxindex].Focus();
                     }
-                    else
+                    else if (!hassame)
                     {
-                        infolabel[i + 1].Text = "";
+                        infolabel[i].Text = "";
                         button1.Enabled = true;
                     }
                 }

@@ -82,6 +82,10 @@ public class JobTests
         Assert.Equal("信息提示:登录区域不能相同！", form.infolabel[1].Text);
         Assert.Contains(form.infolabel[1], form.groupboxs[1].Controls.Cast<Control>());
         Assert.False(Get<Button>(form, "button1").Enabled);
+        form.areas[1].SelectedIndex = 2;
+        form.areas[0].SelectedIndex = 2;
+        Assert.Equal("信息提示:登录区域不能相同！", form.infolabel[0].Text);
+        Assert.False(Get<Button>(form, "button1").Enabled);
         Call(form, "MI_Click");
     }
 
@@ -98,7 +102,7 @@ public class JobTests
         Assert.Contains("区域2登录成功", summary);
         string[] opened = Opened();
         Assert.Equal(2, opened.Length);
-        string gateway = opened.Single(line => line.StartsWith("xdg-open http://localhost:8090//Main/Gateway?token="));
+        string gateway = opened.Single(line => line.StartsWith("xdg-open http://localhost:8090/Main/Gateway?token="));
         Assert.Contains("zhangsan", new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(gateway.Split(' ')[1]));
         Assert.DoesNotContain("zhangsan", File.ReadAllText(Dir + "area.txt"));
         Call(form, "MI_Click");
@@ -134,6 +138,14 @@ public class JobTests
         Assert.Equal("提示:登录失败，原因：密码错误", form.infolabel[0].Text);
         Assert.DoesNotContain("IP", summary);
         Assert.Empty(Opened());
+        Call(form, "MI_Click");
+
+        string saved = "{\"AreaList\":[{\"Id\":1,\"UserName\":\"lisi\",\"PassWord\":\"654321\",\"AreaUrl\":\"crm.invalid:8090\"}]}";
+        File.WriteAllText(Dir + "area.txt", Security.DesEncryptTwo(saved, Security.MD5(Computer.MacAddress).Substring(0, 8)));
+        form = Form(true);
+        Login(form);
+        Assert.Equal("信息提示:请选择您要登录的CRM！", form.infolabel[0].Text);
+        Assert.True(Get<Button>(form, "button1").Enabled);
         Call(form, "MI_Click");
     }
 
