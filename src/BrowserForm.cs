@@ -15,7 +15,7 @@ namespace FenlaFen
         /// <summary>
         /// area.txt 的加密密钥
         /// </summary>
-        private string extion = Security.MD5(Computer.MacAddress).Substring(0, 8);
+        private string areakey = Security.MD5(Computer.MacAddress).Substring(0, 8);
 
         public BrowserForm()
         {
@@ -30,7 +30,7 @@ namespace FenlaFen
         {
             try
             {
-                return JsonConvert.DeserializeObject<UserInFo>(Security.DesDecryptTwo(FileHelper.ReadText(txtpath).Replace("<br />", ""), extion));
+                return JsonConvert.DeserializeObject<UserInFo>(Security.DesDecryptTwo(FileHelper.ReadText(txtpath).Replace("<br />", ""), areakey));
             }
             catch (Exception)
             {
@@ -53,7 +53,7 @@ namespace FenlaFen
         {
             UserInFo userinfo = ReadUserInFo();
             userinfo.Browser = txtbrowser.Text.Trim();
-            FileHelper.UpdateFile(Security.DesEncryptTwo(JsonConvert.SerializeObject(userinfo), extion), txtpath, Encoding.GetEncoding("GB2312"));
+            FileHelper.UpdateFile(Security.DesEncryptTwo(JsonConvert.SerializeObject(userinfo), areakey), txtpath, Encoding.GetEncoding("GB2312"));
             this.Close();
         }
     }

@@ -197,8 +197,8 @@ namespace FenlaFen
             {
                 string txtpath = AppDomain.CurrentDomain.BaseDirectory + "area.txt";
                 string readtext = FileHelper.ReadText(txtpath).Replace("<br />", "");
-                string extion = FendaTecCommon.Security.MD5(Computer.MacAddress).Substring(0, 8);
-                string json = Security.DesDecryptTwo(readtext, extion);
+                string areakey = FendaTecCommon.Security.MD5(Computer.MacAddress).Substring(0, 8);
+                string json = Security.DesDecryptTwo(readtext, areakey);
                 userinfo = JsonConvert.DeserializeObject<UserInFo>(json);
                 if (userinfo.AreaList != null && userinfo.AreaList.Count > 0)
                 {
@@ -578,8 +578,8 @@ namespace FenlaFen
             {
 
                 string readtext = FileHelper.ReadText(txtpath).Replace("<br />", "");
-                string extion = FendaTecCommon.Security.MD5(Computer.MacAddress).Substring(0, 8);
-                string json = Security.DesDecryptTwo(readtext, extion);
+                string areakey = FendaTecCommon.Security.MD5(Computer.MacAddress).Substring(0, 8);
+                string json = Security.DesDecryptTwo(readtext, areakey);
                 userinfo = JsonConvert.DeserializeObject<UserInFo>(json);
 
 
@@ -604,8 +604,8 @@ namespace FenlaFen
             }
 
             string objstr = JsonConvert.SerializeObject(userinfo);
-            string extionfrz = FendaTecCommon.Security.MD5(Computer.MacAddress).Substring(0, 8);
-            string desenctwostr = Security.DesEncryptTwo(objstr, extionfrz);
+            string savekey = FendaTecCommon.Security.MD5(Computer.MacAddress).Substring(0, 8);
+            string desenctwostr = Security.DesEncryptTwo(objstr, savekey);
             Encoding utf8 = System.Text.Encoding.GetEncoding("GB2312"); //获取GB2312编码页（表） 
             FileHelper.UpdateFile(desenctwostr, txtpath, utf8);
 
