@@ -606,8 +606,8 @@ namespace FenlaFen
             string objstr = JsonConvert.SerializeObject(userinfo);
             string savekey = FendaTecCommon.Security.MD5(Computer.MacAddress).Substring(0, 8);
             string desenctwostr = Security.DesEncryptTwo(objstr, savekey);
-            Encoding utf8 = System.Text.Encoding.GetEncoding("GB2312"); //获取GB2312编码页（表） 
-            FileHelper.UpdateFile(desenctwostr, txtpath, utf8);
+            Encoding gb2312 = System.Text.Encoding.GetEncoding("GB2312"); //获取GB2312编码页（表） 
+            FileHelper.UpdateFile(desenctwostr, txtpath, gb2312);
 
             #region 打开浏览器登录CRM
             foreach (var url in LoginUrl)
