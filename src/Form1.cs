@@ -1012,12 +1012,12 @@ namespace FenlaFen
         private void comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboxEntity selectedItem = null;
-            ComboBox bombox = sender as ComboBox;
+            ComboBox combox = sender as ComboBox;
 
             try
             {
-                selectedItem = (bombox.SelectedItem as ComboxEntity);
-                int bomboxindex = Array.IndexOf(areas, bombox);
+                selectedItem = (combox.SelectedItem as ComboxEntity);
+                int comboxindex = Array.IndexOf(areas, combox);
                 bool hassame = false;
 
                 for (int i = 0; i < practicalareanum; i++)
@@ -1044,13 +1044,13 @@ namespace FenlaFen
                     {
                         areaips[i].Text = "";
                     }
-                    if (areaEntity != null && areaEntity.value != "=请选择您要登录的CRM=" && areaEntity.value == selectedItem.value && bombox.Name != "combox" + i)
+                    if (areaEntity != null && areaEntity.value != "=请选择您要登录的CRM=" && areaEntity.value == selectedItem.value && combox.Name != "combox" + i)
                     {
                         hassame = true;
-                        infolabel[bomboxindex].Text = "信息提示:登录区域不能相同！";
+                        infolabel[comboxindex].Text = "信息提示:登录区域不能相同！";
                         button1.Text = "开始认证";
                         button1.Enabled = false;
-                        areas[bomboxindex].Focus();
+                        areas[comboxindex].Focus();
                     }
                     else if (!hassame)
                     {
