@@ -742,7 +742,6 @@ namespace FenlaFen
 
         private void GetEdition()
         {
-            Assembly currentassy = Assembly.GetExecutingAssembly();
             AssemblyCopyrightAttribute Copyright = (AssemblyCopyrightAttribute)System.Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyCopyrightAttribute));
             AssemblyDescriptionAttribute Description = (AssemblyDescriptionAttribute)System.Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyDescriptionAttribute));
 
@@ -972,8 +971,7 @@ namespace FenlaFen
                 areaips[practicalareanum].Left = 111;
                 areaips[practicalareanum].Top = 183 + 25 * practicalareanum;
                 areaips[practicalareanum].ReadOnly = true;
-                string hostip = string.Empty;
-                hostip = Computer.GetIP(areaentity.AreaUrl);
+                string hostip = Computer.GetIP(areaentity.AreaUrl);
                 areaips[practicalareanum].Text = hostip;
 
                 groupBox1.Controls.Add(areaiplabel[practicalareanum]);
